@@ -1,0 +1,20 @@
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json;
+
+namespace VelraTro.Getui.Client.Request
+{
+    /// <summary>
+    /// 群推（通过CID）透传消息体
+    /// </summary>
+    public class TransmissionCidRequest : BaseGtRequest<TransmissionRequest>
+    {
+        /// <summary>
+        /// 推送目标用户
+        /// </summary>
+        [DisplayName("推送目标用户")]
+        [Required(ErrorMessage = "{0}不能为空")]
+        [JsonProperty("audience")]
+        public CidAudience Audience { get; set; }
+    }
+}
