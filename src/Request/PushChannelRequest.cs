@@ -1,6 +1,6 @@
-using VelraTro.Getui.Client.Model;
-using Newtonsoft.Json;
 using System.ComponentModel;
+using VelraTro.Model;
+using Newtonsoft.Json;
 
 namespace VelraTro.Getui.Client.Request
 {
@@ -8,20 +8,17 @@ namespace VelraTro.Getui.Client.Request
     /// 推送渠道--消息体
     /// ios:apns推送通道配置
     /// </summary>
-    public class PushChannelRequest
+    public class PushChannelRequest : IRequest
     {
         /// <summary>
-        /// ios:NotificationTxt类型推送必须返回此cid
+        /// 推送消息内容
         /// </summary>
-        [DisplayName("ios:NotificationTxt类型推送必须返回此cid")]
+        [DisplayName("ios通道推送消息内容")]
         [JsonProperty("ios", NullValueHandling = NullValueHandling.Ignore)]
-        public OsPayload<PushChannelImpl> Ios { get; set; }
+        public Ios Ios { get; set; }
 
-        /// <summary>
-        /// Android:http 安卓平台 push_channel参数
-        /// </summary>
-        [DisplayName("Android:http 安卓平台 push_channel参数")]
-        [JsonProperty("android", NullValueHandling = NullValueHandling.Ignore)]
-        public OsPayload<AndroidPayload> Android { get; set; }
+        [DisplayName("android通道推送消息内容")]
+        [JsonProperty("android",NullValueHandling = NullValueHandling.Ignore)]
+        public Android Android { get; set; }
     }
 }

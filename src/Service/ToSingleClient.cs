@@ -1,10 +1,8 @@
-using VelraTro.Common.Extension;
-using VelraTro.Common.Json;
-using VelraTro.Getui.Client.Helper;
 using VelraTro.Getui.Client.Interface;
 using VelraTro.Getui.Client.Model.Enum;
 using VelraTro.Getui.Client.Request;
 using VelraTro.Getui.Client.Response;
+using VelraTro.Model;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -15,7 +13,7 @@ namespace VelraTro.Getui.Client.Service
     /// Every method follows the same loop: post, and on TOKENFAIL clear the token and post again.
     /// Any other code, including failures, is returned to the caller.
     /// </summary>
-    public class ToSingleClient : IToSingleClient
+    internal class ToSingleClient : IToSingleClient
     {
         private IGetuiClient Client { get; }
         public ToSingleClient(IGetuiClient client)
