@@ -154,10 +154,10 @@ namespace VelraTro.Getui.Client
             if (!string.IsNullOrWhiteSpace(_json)) _result = JsonConvert.DeserializeObject<Tout>(_json, Constant.WebApiSerializerSettings);
 
             // A null result comes from an empty body and is returned as null, so callers must
-            // check for it.
-            if (_result == null || _result.Code == Code.SUCCESS) return _result;
+            // check for it. TOKENFAIL goes back too, so the caller can clear the token and retry.
+            if (_result == null || _result.Code == Code.SUCCESS || _result.Code == Code.TOKENFAIL) return _result;
 
-            // Any non-success code throws here, before the caller sees the response.
+            // Any other code throws here, before the caller sees the response.
             throw new FailException(_result.Code.GetText() + " " + _result.Msg);
         }
 

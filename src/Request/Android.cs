@@ -7,8 +7,8 @@ using System.ComponentModel.DataAnnotations;
 namespace VelraTro.Getui.Client.Request
 {
     /// <summary>
-    /// Android channel options. Ups is serialized under the JSON name "url", not "ups", so renaming
-    /// the attribute changes the wire format.
+    /// Android channel options. Ups is serialized under the JSON name "ups", which the service reads
+    /// as push_channel.android.ups.
     /// </summary>
     public class Android
     {
@@ -17,7 +17,7 @@ namespace VelraTro.Getui.Client.Request
         /// 内容体中net开头的资源地址会按照多媒体资源进行下载，其他资源会按照通知栏大图进行下载
         /// </summary>
         [DisplayName("多媒体资源地址")]
-        [JsonProperty("url", NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty("ups", NullValueHandling = NullValueHandling.Ignore)]
         public Ups Ups { get; set; }
     }
 }

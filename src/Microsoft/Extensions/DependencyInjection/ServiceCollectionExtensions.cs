@@ -41,7 +41,7 @@ namespace Microsoft.Extensions.DependencyInjection
             // Only the first entry under "Gt" is used. A missing or empty section leaves the
             // collection unchanged.
             var _gtConfig = services.GetConfigRoot().GetSection("Gt").Get<GtRequest[]>()
-                .FirstOrDefault();
+                ?.FirstOrDefault();
 
             if (_gtConfig == null)
                 return services;
