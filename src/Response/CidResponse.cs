@@ -44,10 +44,13 @@ namespace VelraTro.Getui.Client.Response
 
         /// <summary>
         /// Expects {"taskid":{"cid":"status"}}, for example {"t1":{"c1":"ok"}} gives TaskId t1, CId
-        /// c1, Status ok. Only the first entry at each level is read.
+        /// c1, Status ok. Only the first entry at each level is read. A JSON null, as in a failure
+        /// reply's "data", yields null.
         /// </summary>
         public override CidResponse ReadJson(JsonReader reader, Type objectType, CidResponse existingValue, bool hasExistingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null) return null;
+
             if (reader.TokenType != JsonToken.StartObject)
             {
                 throw new JsonSerializationException();

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using VelraTro.Getui.Client.Enum;
 using VelraTro.Getui.Client.Interface;
+using VelraTro.Getui.Client.Model.Enum;
 using VelraTro.Getui.Client.Request;
 using VelraTro.Getui.Client.Response;
 using VelraTro.Json;
@@ -79,12 +80,15 @@ namespace VelraTro.Getui.Client.Tests
         }
 
         [Fact]
-        public void CidResponse_reads_task_cid_and_status_and_an_empty_object_as_null()
+        public void CidResponse_reads_task_cid_and_status_and_an_empty_object_or_null_as_null()
         {
             var reply = JsonConvert.DeserializeObject<CidResponse>("{\"t1\":{\"c1\":\"ok\"}}");
 
             Assert.Equal(("t1", "c1", "ok"), (reply.TaskId, reply.CId, reply.Status));
             Assert.Null(JsonConvert.DeserializeObject<CidResponse>("{}"));
+            var failure = JsonConvert.DeserializeObject<BaseDataResponse<CidResponse>>("{\"code\":10001,\"msg\":\"token is wrong\",\"data\":null}");
+            Assert.Equal((Code.TOKENFAIL, "token is wrong", (CidResponse)null), (failure.Code, failure.Msg, failure.Data));
         }
+
     }
 }
