@@ -10,19 +10,18 @@ namespace VelraTro.Getui.Client.Request
     public class SettingRequest : IRequest
     {
         /// <summary>
-        /// The value types are never null, so an unset field is still written as 0 rather than left
-        /// out.
+        /// An unset field is null and left out of the JSON.
         /// </summary>
         [DisplayName("消息离线时间设置"), JsonProperty("ttl", NullValueHandling = NullValueHandling.Ignore)]
-        public int Ttl { get; set; }
+        public int? Ttl { get; set; }
 
         [DisplayName("厂商通道策略"), JsonProperty("strategy", NullValueHandling = NullValueHandling.Ignore)]
         public StrategyRequest Strategy { get; set; }
 
         [DisplayName("定速推送"), JsonProperty("speed", NullValueHandling = NullValueHandling.Ignore)]
-        public int Speed { get; set; }
+        public int? Speed { get; set; }
 
         [DisplayName("定时推送时间"), JsonProperty("schedule_time", NullValueHandling = NullValueHandling.Ignore)]
-        public int ScheduleTime { get; set; }
+        public int? ScheduleTime { get; set; }
     }
 }

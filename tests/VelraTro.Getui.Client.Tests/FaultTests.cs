@@ -71,12 +71,14 @@ namespace VelraTro.Getui.Client.Tests
                 Ios = new Ios { IosTypeEnum = IosType.VOIP },
                 Android = new Android { Ups = new Ups { Transmission = "vendor payload" } }
             };
+            request.Setting = new SettingRequest { Strategy = new StrategyRequest { DefaultEnum = Strategy.GTCHANNE } };
 
             var json = JObject.Parse(JsonConvert.SerializeObject(request, Constant.WebApiSerializerSettings));
 
             Assert.Equal("url", (string)json["push_message"]["notification"]["click_type"]);
             Assert.Equal("voip", (string)json["push_channel"]["ios"]["type"]);
             Assert.Equal("vendor payload", (string)json["push_channel"]["android"]["ups"]["transmission"]);
+            Assert.Equal("{\"strategy\":{\"default\":3}}", json["settings"].ToString(Formatting.None));
         }
 
         [Fact]
