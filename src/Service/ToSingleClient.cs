@@ -30,7 +30,7 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             // There is no attempt limit, so a server that keeps answering TOKENFAIL keeps this
             // loop going.
             while (true)
@@ -39,7 +39,7 @@ namespace VelraTro.Getui.Client.Service
                 // was cleared.
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, NotificationTxtCidRequest>(request, "push/single/cid");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationTxtCidRequest>(request, "push/single/cid");
                 }
 
                 // If PostAsync returns null, reading Code throws here.
@@ -56,7 +56,7 @@ namespace VelraTro.Getui.Client.Service
 
                 // Any code other than TOKENFAIL ends the loop, whether it means success or
                 // failure.
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -71,12 +71,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, NotificationImgCidRequest>(request, "push/single/cid");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationImgCidRequest>(request, "push/single/cid");
                 }
 
                 switch ((Code)_cid.Code)
@@ -88,7 +88,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -104,12 +104,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, TransmissionCidRequest>(request, "push/single/cid");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, TransmissionCidRequest>(request, "push/single/cid");
                 }
 
                 switch ((Code)_cid.Code)
@@ -121,7 +121,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -137,12 +137,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, RevokeCidRequest>(request, "req2/single/revoke/cid");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, RevokeCidRequest>(request, "push/single/cid");
                 }
 
                 switch ((Code)_cid.Code)
@@ -154,7 +154,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -170,12 +170,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, NotificationTxtAliasRequest>(request, "push/single/alias");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationTxtAliasRequest>(request, "push/single/alias");
                 }
 
                 switch ((Code)_cid.Code)
@@ -187,7 +187,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -203,12 +203,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, NotificationImgAliasRequest>(request, "push/single/alias");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationImgAliasRequest>(request, "push/single/alias");
                 }
 
                 switch ((Code)_cid.Code)
@@ -220,7 +220,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -236,12 +236,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, TransmissionAliasRequest>(request, "push/single/alias");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, TransmissionAliasRequest>(request, "push/single/alias");
                 }
 
                 switch ((Code)_cid.Code)
@@ -253,7 +253,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -269,13 +269,12 @@ namespace VelraTro.Getui.Client.Service
         {
             CidResponse cidResponse = null;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    // This sends to the same path as the cid revoke.
-                    _cid = await Client.PostAsync<CidResponse, RevokeAliasRequest>(request, "req2/single/revoke/cid");
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, RevokeAliasRequest>(request, "push/single/alias");
                 }
 
                 switch ((Code)_cid.Code)
@@ -287,7 +286,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -315,14 +314,14 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
                     // A new body is built on each attempt, so a retry after TOKENFAIL gets a new
                     // random RequestId.
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<NotificationTxtCidRequest>>(new ListCidRequest<NotificationTxtCidRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<NotificationTxtCidRequest>>(new ListCidRequest<NotificationTxtCidRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -344,7 +343,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -370,12 +369,12 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<NotificationImgCidRequest>>(new ListCidRequest<NotificationImgCidRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<NotificationImgCidRequest>>(new ListCidRequest<NotificationImgCidRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -397,7 +396,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -423,12 +422,12 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<TransmissionCidRequest>>(new ListCidRequest<TransmissionCidRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<TransmissionCidRequest>>(new ListCidRequest<TransmissionCidRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -450,7 +449,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -477,12 +476,12 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<NotificationTxtAliasRequest>>(new ListCidRequest<NotificationTxtAliasRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<NotificationTxtAliasRequest>>(new ListCidRequest<NotificationTxtAliasRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -504,7 +503,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -530,12 +529,12 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<NotificationImgAliasRequest>>(new ListCidRequest<NotificationImgAliasRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<NotificationImgAliasRequest>>(new ListCidRequest<NotificationImgAliasRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -557,7 +556,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 
@@ -583,12 +582,12 @@ namespace VelraTro.Getui.Client.Service
             if (!request.HasVal())
                 return cidResponse;
 
-            CidResponse _cid = null;
+            BaseDataResponse<CidResponse> _cid = null;
             while (true)
             {
                 if (_cid == null)
                 {
-                    _cid = await Client.PostAsync<CidResponse, ListCidRequest<TransmissionAliasRequest>>(new ListCidRequest<TransmissionAliasRequest>
+                    _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, ListCidRequest<TransmissionAliasRequest>>(new ListCidRequest<TransmissionAliasRequest>
                     {
                         Settings = new SettingRequest
                         {
@@ -610,7 +609,7 @@ namespace VelraTro.Getui.Client.Service
                         continue;
                 }
 
-                cidResponse = _cid;
+                cidResponse = _cid.Data;
                 break;
             }
 

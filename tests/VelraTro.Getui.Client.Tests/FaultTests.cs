@@ -92,5 +92,28 @@ namespace VelraTro.Getui.Client.Tests
             Assert.Equal((Code.TOKENFAIL, "token is wrong", (CidResponse)null), (failure.Code, failure.Msg, failure.Data));
         }
 
+        [Fact]
+        public async Task The_unregistered_Service_ToSingleClient_pushes_and_revokes_by_cid_and_by_alias()
+        {
+            var getui = _server.Host().GetRequiredService<IGetuiClient>();
+            var client = (IToSingleClient)Activator.CreateInstance(typeof(GetuiClient).Assembly.GetType("VelraTro.Getui.Client.Service.ToSingleClient"), getui);
+
+            var pushed = await client.ToSingleNotificationTxtAsync(JobTests.ByCid("cid-1"));
+            var byCid = await client.ToSingleRevokeAsync(new RevokeCidRequest
+            {
+                RequestId = Guid.NewGuid().ToString("N"),
+                Audience = new CidAudience { Cid = new[] { "cid-1" } },
+                PushMessage = new RevokeRequest { Revoke = new Revoke { OldTaskId = pushed.TaskId } }
+            });
+            var byAlias = await client.ToSingleRevokeAsync(new RevokeAliasRequest
+            {
+                RequestId = Guid.NewGuid().ToString("N"),
+                Audience = new AliasAudience { Alias = new[] { "alice" } },
+                PushMessage = new RevokeRequest { Revoke = new Revoke { OldTaskId = pushed.TaskId } }
+            });
+
+            Assert.Equal("cid-1", pushed.CId);
+            Assert.Equal(("cid-1", "alice"), (byCid.CId, byAlias.CId));
+        }
     }
 }
