@@ -11,7 +11,7 @@ namespace VelraTro.Getui.Client.Response
     /// reads it.
     /// </summary>
     [JsonConverter(typeof(CidResponseJsonConverter))]
-    public class CidResponse : BaseResponse
+    public class CidResponse : IResponse
     {
         /// <summary>
         /// App的用户唯一标识
