@@ -43,7 +43,7 @@ namespace VelraTro.Getui.Client.Service
                 }
 
                 // If PostAsync returns null, reading Code throws here.
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         // The token is cleared before the repost, so the next request
@@ -79,7 +79,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationImgCidRequest>(request, "push/single/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -112,7 +112,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, TransmissionCidRequest>(request, "push/single/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -145,7 +145,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, RevokeCidRequest>(request, "push/single/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -178,7 +178,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationTxtAliasRequest>(request, "push/single/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -211,7 +211,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, NotificationImgAliasRequest>(request, "push/single/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -244,7 +244,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, TransmissionAliasRequest>(request, "push/single/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -277,7 +277,7 @@ namespace VelraTro.Getui.Client.Service
                     _cid = await Client.PostAsync<BaseDataResponse<CidResponse>, RevokeAliasRequest>(request, "push/single/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -334,7 +334,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -387,7 +387,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -440,7 +440,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/cid");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -494,7 +494,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -547,7 +547,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
@@ -600,7 +600,7 @@ namespace VelraTro.Getui.Client.Service
                     }, "push/list/alias");
                 }
 
-                switch ((Code)_cid.Code)
+                switch (_cid.Code)
                 {
                     case Code.TOKENFAIL:
                         await Client.ClearAccessToken();
