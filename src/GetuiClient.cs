@@ -10,6 +10,7 @@ using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Formatting;
 using System.Security.Cryptography;
@@ -143,8 +144,8 @@ namespace VelraTro.Getui.Client
             using HttpResponseMessage _response = await _client.PostAsync(api, t, this._formatter);
             // The 400, 401 and 403 statuses are let through so the service's code and message can
             // be read from the body. Any other non-200 status throws with the HTTP reason.
-            int[] passStatus = new int[] { 200, 400, 401, 403 };
-            if (!passStatus.Contains((int)_response.StatusCode))
+            HttpStatusCode[] passStatus = new HttpStatusCode[] { HttpStatusCode.OK, HttpStatusCode.BadRequest, HttpStatusCode.Unauthorized, HttpStatusCode.Forbidden };
+            if (!passStatus.Contains(_response.StatusCode))
             {
                 throw new FailException((int)_response.StatusCode, _response.ReasonPhrase);
             }
