@@ -64,10 +64,10 @@ namespace VelraTro.Getui.Client.Response
             var item = new CidResponse();
             item.TaskId = first.Name;
 
-            var JObj = first.Value.First as JProperty;
+            var cidProperty = first.Value.First as JProperty;
             // If the inner object is empty, CId and Status stay null.
-            item.CId = JObj?.Name;
-            item.Status = JObj?.Value.Value<string>();
+            item.CId = cidProperty?.Name;
+            item.Status = cidProperty?.Value.Value<string>();
 
             return item;
         }
