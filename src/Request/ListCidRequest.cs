@@ -1,7 +1,4 @@
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.ComponentModel.DataAnnotations;
-using VelraTro.Model;
 using Newtonsoft.Json;
 
 namespace VelraTro.Getui.Client.Request
@@ -10,7 +7,7 @@ namespace VelraTro.Getui.Client.Request
     /// 批量推送消息请求
     /// </summary>
     /// <typeparam name="T"></typeparam>
-    public class ListCidRequest<T> : IRequest
+    public class ListCidRequest<T> : BatchRequest<T>
     {
         /// <summary>
         /// 推送条件设置
@@ -32,20 +29,5 @@ namespace VelraTro.Getui.Client.Request
         [DisplayName("任务组名")]
         [JsonProperty("group_name", NullValueHandling = NullValueHandling.Ignore)]
         public string TaskGroupName { get; set; }
-
-        /// <summary>
-        /// 是否异步推送
-        /// </summary>
-        [DisplayName("是否异步推送")]
-        [JsonProperty("is_async")]
-        public bool IsAsync { get; set; }
-
-        /// <summary>
-        /// 消息内容
-        /// </summary>
-        [DisplayName("消息内容")]
-        [Required(ErrorMessage = "{0}不能为空")]
-        [JsonProperty("msg_list")]
-        public IEnumerable<T> Messages { get; set; }
     }
 }

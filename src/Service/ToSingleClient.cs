@@ -330,7 +330,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/cid");
                 }
 
@@ -383,7 +383,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/cid");
                 }
 
@@ -436,7 +436,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/cid");
                 }
 
@@ -490,7 +490,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/alias");
                 }
 
@@ -543,7 +543,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/alias");
                 }
 
@@ -596,7 +596,7 @@ namespace VelraTro.Getui.Client.Service
                         RequestId = new Random().Next(),
                         TaskGroupName = request.GetType().Name,
                         IsAsync = isAsync,
-                        Messages = request
+                        MsgList = request
                     }, "push/list/alias");
                 }
 
